@@ -72,16 +72,16 @@ namespace ZenriVan {
 		/// The circle list source is shared with the navigator, so moving in either moves both. The
 		/// check list has no navigator.
 		/// </summary>
-		public void SetDataSource(BindingSource circle_list_source, BindingSource check_list_source) {
+		public void SetDataSource(BindingSource circle_list_bs, BindingSource check_list_bs) {
 			// サークル一覧BindingSourceは連密されているので
 			// BindingNavigatorも連動する
 			this.circle_list_dgv1.AutoGenerateColumns = false;
-			this.circle_list_dgv1.DataSource = circle_list_source;
-			this.circleListBindingNavigator.BindingSource = circle_list_source;
+			this.circle_list_dgv1.DataSource = circle_list_bs;
+			this.circleListBindingNavigator.BindingSource = circle_list_bs;
 
 			// チェックリストは連動しない。
 			this.check_list_dgv1.AutoGenerateColumns = false;
-			this.check_list_dgv1.DataSource = check_list_source;
+			this.check_list_dgv1.DataSource = check_list_bs;
 		}
 
 		public CheckList.Color[] Colors {

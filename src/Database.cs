@@ -88,7 +88,7 @@ namespace ZenriVan
         /// <param name="command_text">コマンド文字列</param>
         /// <param name="parameters">パラメータ（省略可能、指定する場合は、コマンド文字列中にパラメータについてのプレースホルダーを入れておく@Name）</param>
         /// <returns>影響を受けた列数</returns>
-        public int ExecuteNonQuery(string command_text, SQLiteParameter[] parameters = null)
+        public int ExecuteNonQuery(string command_text, params SQLiteParameter[] parameters)
         {
             int affected_rows;
             using(SQLiteCommand cmd = conn.CreateCommand())
@@ -112,7 +112,7 @@ namespace ZenriVan
         /// <param name="command_text">コマンド文字列</param>
         /// <param name="parameters">パラメータ（省略可能、指定する場合は、コマンド文字列中にパラメータについてのプレースホルダーを入れておく@Name）</param>
         /// <returns>結果の最初の行の最初の列の値</returns>
-        public object ExecuteScalar(string command_text, SQLiteParameter[] parameters = null)
+        public object ExecuteScalar(string command_text, params SQLiteParameter[] parameters)
         {
             object ret;
             using (SQLiteCommand cmd = conn.CreateCommand())

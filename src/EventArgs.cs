@@ -55,4 +55,15 @@ namespace ZenriVan
         /// </summary>
         public int Order { get; set; }
     }
+
+    /// <summary>
+    /// イベントフォルダ読み込み失敗イベントの引数
+    /// </summary>
+    public class LoadDBFailedEventArgs : EventArgs
+    {
+        /// <summary>
+        /// フォルダと理由を示すメッセージ
+        /// </summary>
+        public string Message { get; set; }
+    }
 }

@@ -254,14 +254,15 @@ namespace ZenriVan
 
         /// <summary>
         /// src is the map and is changed in place, while dest is the solid tint tile and is only
-        /// read. The tile placed at the offset must lie inside src, or LockBits throws.
+        /// read. The tile placed at the offset must lie inside src. The whole of src is locked, since
+        /// Mono's libgdiplus writes a locked sub-rectangle back to the wrong place.
         /// </summary>
         void BlendImagesByMultiplication(Bitmap src, Bitmap dest, int offset_x, int offset_y)
         {
             System.Drawing.Imaging.PixelFormat format = System.Drawing.Imaging.PixelFormat.Format32bppArgb;
             // Both bitmaps are locked as 32bpp ARGB, so every pixel is 4 bytes in B, G, R, A
             // order.
-            System.Drawing.Imaging.BitmapData src_data = src.LockBits(new Rectangle(offset_x, offset_y, dest.Width, dest.Height), System.Drawing.Imaging.ImageLockMode.ReadWrite, format);
+            System.Drawing.Imaging.BitmapData src_data = src.LockBits(new Rectangle(0, 0, src.Width, src.Height), System.Drawing.Imaging.ImageLockMode.ReadWrite, format);
             System.Drawing.Imaging.BitmapData dest_data = dest.LockBits(new Rectangle(0, 0, dest.Width, dest.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, format);
 
             IntPtr src_iptr = src_data.Scan0;
@@ -277,7 +278,7 @@ namespace ZenriVan
                 for (int x = 0; x < dest.Width; x++)
                 {
                     // Rows may be padded, so offsets use Stride rather than Width*4.
-                    int src_pos = src_data.Stride * y + x * 4;
+                    int src_pos = src_data.Stride * (offset_y + y) + (offset_x + x) * 4;
                     int dest_pos = dest_data.Stride * y + x * 4;
                     // アルファは無視
                     for (int a = 0; a < 3; a++)
