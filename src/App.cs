@@ -29,7 +29,7 @@ namespace ZenriVan
         /// <summary>
         /// データベースファイル名（dataフォルダ内）
         /// </summary>
-        public const string DatabaseFileName = "checktool.db";
+        private const string db_file_name = "checktool.db";
 
         /// <summary>
         /// イベントフォルダの読み込みに失敗したときのイベントハンドラ
@@ -72,7 +72,7 @@ namespace ZenriVan
         {
             this.data_path = data_path;
             Directory.CreateDirectory(data_path);
-            Database.DBFileName = Path.Combine(data_path, DatabaseFileName);
+            Database.DBFileName = Path.Combine(data_path, db_file_name);
             database = Database.GetInstance();
             if (!database.Exists("search_patterns"))
             {

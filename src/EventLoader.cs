@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Diagnostics.Contracts;
+using CSVReader = ZenriVan.CSV.CSVReader;
 
 namespace ZenriVan
 {
@@ -139,7 +140,7 @@ namespace ZenriVan
         private int LoadEventTable(DirectoryInfo dir, FileInfo file, Database database)
         {
             int event_id = -1;
-            using (CSV.CSVReader csv = new CSV.CSVReader(file.FullName))
+            using (CSVReader csv = new CSVReader(file.FullName))
             {
                 string[] record_buffer = csv.ReadLine();
                 // event.csv must hold exactly one record with exactly one column, the event name;
@@ -167,7 +168,7 @@ namespace ZenriVan
         private List<string[]> ReadCSV(FileInfo file, int column)
         {
             List<string[]> records = new List<string[]>();
-            using (CSV.CSVReader csv = new CSV.CSVReader(file.FullName))
+            using (CSVReader csv = new CSVReader(file.FullName))
             {
                 string[] record_buffer;
                 while ((record_buffer = csv.ReadLine()) != null)

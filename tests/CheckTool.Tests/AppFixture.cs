@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Threading;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -15,7 +14,7 @@ namespace ZenriVan.Tests
     /// App and Database are process-wide singletons: every test that touches them shares one data
     /// folder, imported once by App.Init.
     /// </summary>
-    public class AppFixture
+    public class AppFixture : IDisposable
     {
         public const string EventName = "テスト即売会";
 
@@ -36,6 +35,11 @@ namespace ZenriVan.Tests
             App app = App.GetInstance();
             app.LoadDBFailed += (sender, args) => Failures.Add(args.Message);
             app.Init(DataPath);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(TempPath, true);
         }
 
         /// <summary>

@@ -82,11 +82,11 @@ namespace ZenriVan.Tests
             app.CheckListViewModel.LoadTable(app.CheckList);
             Assert.False(app.IsCheckListDirty());
             Assert.Equal(Path.Combine(fixture.TempPath, "flow.csv"), app.CheckListFilePath);
-            DataRowAssert(app, 12, 2, 5, "メモ");
+            AssertCheckListRow(app, 12, 2, 5, "メモ");
             Assert.Equal(1, app.CheckListViewModel.Table.Rows.Count);
         }
 
-        private static void DataRowAssert(App app, int circle_id, int color, int order, string memo)
+        private static void AssertCheckListRow(App app, int circle_id, int color, int order, string memo)
         {
             System.Data.DataRow row = app.CheckListViewModel.Table.Rows.Find(circle_id);
             Assert.Equal(color, row["color"]);
