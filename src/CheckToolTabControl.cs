@@ -49,6 +49,8 @@ namespace ZenriVan {
 
 		public CheckToolTabControl() {
 			this.InitializeComponent();
+			// Mono 6.8 lays out a sized ToolStripTextBox 0 px wide, so the search box takes no text.
+			this.SearchCircleStripTextBox1.TextBox.MinimumSize = new Size(this.SearchCircleStripTextBox1.Width, 0);
 
 			// Layout is suspended while the map control is added and docked to fill the tab.
 			this.map_tab1.SuspendLayout();
