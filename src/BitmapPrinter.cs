@@ -32,87 +32,97 @@ namespace ZenriVan
         public Bitmap PrintMap(Rectangle view_bounds, long map_id)
         {
             // Rendered at full size with print colors, then shrunk below.
-            Bitmap map_bmp = this.map.Draw(map_id, 1d, true);
+            using (Bitmap map_bmp = this.map.Draw(map_id, 1d, true))
+            {
+                double ratio_x = (double)view_bounds.Width / map_bmp.Width;
+                double ratio_y = (double)view_bounds.Height / map_bmp.Height;
 
-            double ratio_x = (double)view_bounds.Width / map_bmp.Width;
-            double ratio_y = (double)view_bounds.Height / map_bmp.Height;
+                // The smaller ratio fits both bounds and keeps the aspect. For a 2000x1000 map in
+                // 500x500, the ratios are 0.25 and 0.5, giving 500x250. A ratio above 1 enlarges the
+                // map.
+                double ratio = ratio_x > ratio_y ? ratio_y : ratio_x;
 
-            // The smaller ratio fits both bounds and keeps the aspect. For a 2000x1000 map in
-            // 500x500, the ratios are 0.25 and 0.5, giving 500x250. A ratio above 1 enlarges the
-            // map.
-            double ratio = ratio_x > ratio_y ? ratio_y : ratio_x;
+                Bitmap result = new Bitmap((int)(ratio * map_bmp.Width), (int)(ratio * map_bmp.Height));
+                using (Graphics graphics = Graphics.FromImage(result))
+                {
+                    graphics.DrawImage(map_bmp, new Rectangle(0, 0, (int)(ratio * map_bmp.Width), (int)(ratio * map_bmp.Height)));
+                }
 
-            Bitmap result = new Bitmap((int)(ratio * map_bmp.Width), (int)(ratio * map_bmp.Height));
-            Graphics graphics = Graphics.FromImage(result);
-            graphics.DrawImage(map_bmp, new Rectangle(0, 0, (int)(ratio * map_bmp.Width), (int)(ratio * map_bmp.Height)));
-
-            return result;
+                return result;
+            }
         }
 
         public Bitmap PrintCheckList(Font font)
         {
-            Graphics measure_graph = Graphics.FromImage(new Bitmap(1000, 1000));
-            double[] widthes = this.MeasureCheckListColumnWidthes(measure_graph, font);
-            double bitmap_width = widthes.Sum();
-            double bitmap_height = this.MeasureCheckListHeight(measure_graph, font);
-            // Rounds up so fractional text widths are not clipped.
-            return this.PrintCheckList(new Rectangle(0, 0, (int)Math.Ceiling(bitmap_width), (int)(Math.Ceiling(bitmap_height))), font);
+            using (Bitmap measure_bmp = new Bitmap(1000, 1000))
+            using (Graphics measure_graph = Graphics.FromImage(measure_bmp))
+            {
+                double[] widthes = this.MeasureCheckListColumnWidthes(measure_graph, font);
+                double bitmap_width = widthes.Sum();
+                double bitmap_height = this.MeasureCheckListHeight(measure_graph, font);
+                // Rounds up so fractional text widths are not clipped.
+                return this.PrintCheckList(new Rectangle(0, 0, (int)Math.Ceiling(bitmap_width), (int)(Math.Ceiling(bitmap_height))), font);
+            }
         }
 
         public Bitmap PrintCheckList(Rectangle view_bounds, Font font)
         {
 
             Bitmap result = new Bitmap(view_bounds.Width, view_bounds.Height);
-            Graphics graph = Graphics.FromImage(result);
-            double[] widthes = this.MeasureCheckListColumnWidthes(graph, font);
-
-            // 幅の合計が足りなかったら、備考欄の長さを足して帳尻を合わせる。
-            if(widthes.Sum() < view_bounds.Width)
-              widthes[4] = widthes[4] + (view_bounds.Width - widthes.Sum()) -1;
-            
-            double y = 0;
-
-            // Rows are printed in Order, not in stored list order.
-            this.check_list.Sort((CheckList.CheckListNode a, CheckList.CheckListNode b) => {
-                int order = a.Order.CompareTo(b.Order);
-                return order;
-            }).ForEach((node, id) =>
+            using (Graphics graph = Graphics.FromImage(result))
             {
-                // テキストの高さを取ってきて
-                SizeF size = graph.MeasureString(node.Memo, font);
-                
-                // Row height is the taller of the memo and the name; the other columns are assumed
-                // to fit in that height.
-                double height = Math.Max(size.Height, graph.MeasureString(node.Circle.Name, font).Height);
+                double[] widthes = this.MeasureCheckListColumnWidthes(graph, font);
 
-                string[] texts = new string[widthes.Length];
-                // A null text marks the color swatch column, which is filled instead of written.
-                texts[0] = null;
-                texts[1] = node.Circle.Space.ToString();
-                texts[2] = node.Circle.Name;
-                texts[3] = node.Circle.PenName;
-                texts[4] = node.Memo;
-                double x = 0;
+                // 幅の合計が足りなかったら、備考欄の長さを足して帳尻を合わせる。
+                if(widthes.Sum() < view_bounds.Width)
+                  widthes[4] = widthes[4] + (view_bounds.Width - widthes.Sum()) -1;
+            
+                double y = 0;
 
-                for (int i = 0; i < widthes.Length; i++)
+                // Rows are printed in Order, not in stored list order.
+                this.check_list.Sort((CheckList.CheckListNode a, CheckList.CheckListNode b) => {
+                    int order = a.Order.CompareTo(b.Order);
+                    return order;
+                }).ForEach((node, id) =>
                 {
-                    if (texts[i] == null)
+                    // テキストの高さを取ってきて
+                    SizeF size = graph.MeasureString(node.Memo, font);
+                
+                    // Row height is the taller of the memo and the name; the other columns are assumed
+                    // to fit in that height.
+                    double height = Math.Max(size.Height, graph.MeasureString(node.Circle.Name, font).Height);
+
+                    string[] texts = new string[widthes.Length];
+                    // A null text marks the color swatch column, which is filled instead of written.
+                    texts[0] = null;
+                    texts[1] = node.Circle.Space.ToString();
+                    texts[2] = node.Circle.Name;
+                    texts[3] = node.Circle.PenName;
+                    texts[4] = node.Memo;
+                    double x = 0;
+
+                    for (int i = 0; i < widthes.Length; i++)
                     {
-                        graph.FillRectangle(new SolidBrush(this.check_list.Colors[node.ColorIndex.Value].PrintColor), (float)x, (float)y, (float)widthes[i], (float)height);
+                        if (texts[i] == null)
+                        {
+                            using (SolidBrush brush = new SolidBrush(this.check_list.Colors[node.ColorIndex.Value].PrintColor))
+                            {
+                                graph.FillRectangle(brush, (float)x, (float)y, (float)widthes[i], (float)height);
+                            }
+                        }
+                        else
+                        {
+                            graph.DrawString(texts[i], font, Brushes.Black, (float)x, (float)y);
+                        }
+                        graph.DrawRectangle(Pens.Black, (float)x, (float)y, (float)widthes[i], (float)height);
+                        x += widthes[i];
                     }
-                    else
-                    {
-                        graph.DrawString(texts[i], font, Brushes.Black, (float)x, (float)y);
-                    }
-                    graph.DrawRectangle(Pens.Black, (float)x, (float)y, (float)widthes[i], (float)height);
-                    x += widthes[i];
+
+                    y += height;
                 }
 
-                y += height;
+                    );
             }
-
-                );
-
 
             return result;
         }

@@ -125,8 +125,10 @@ namespace ZenriVan {
 				// Colors must be set before any checked row is painted, since the stored value is
 				// used as an index into it. The left half of the cell is filled, e.g. 30 of 61
 				// pixels.
-				e.Graphics.FillRectangle(new SolidBrush(colors[color_index.Value].DisplayColor),
-					e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width / 2, e.CellBounds.Height);
+				using (SolidBrush brush = new SolidBrush(colors[color_index.Value].DisplayColor)) {
+					e.Graphics.FillRectangle(brush,
+						e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width / 2, e.CellBounds.Height);
+				}
 				// Stops the grid from painting the cell again over the swatch. An unchecked row
 				// (null colour) gets default painting.
 				e.Handled = true;
@@ -157,17 +159,18 @@ namespace ZenriVan {
 			if (this.check_list_dgv1.Columns["memo"].Index == e.ColumnIndex) {
 				if (e.RowIndex >= 0) {
 					DataRowView row = this.check_list_dgv1.Rows[e.RowIndex].DataBoundItem as DataRowView;
-					EditMemoDialog dialog = new EditMemoDialog();
-					dialog.Memo = row["memo"] as string;
-					// The memo event is raised only when the dialog is accepted.
-					if (dialog.ShowDialog() == DialogResult.OK) {
-						int? circle_id = row["circle_id"] as int?;
-						if (!circle_id.HasValue) { return; }
+					using (EditMemoDialog dialog = new EditMemoDialog()) {
+						dialog.Memo = row["memo"] as string;
+						// The memo event is raised only when the dialog is accepted.
+						if (dialog.ShowDialog() == DialogResult.OK) {
+							int? circle_id = row["circle_id"] as int?;
+							if (!circle_id.HasValue) { return; }
 
-						MemoChangedEventArg args = new MemoChangedEventArg();
-						args.ID = circle_id.Value;
-						args.Memo = dialog.Memo;
-						this.OnMemoChanged(args);
+							MemoChangedEventArg args = new MemoChangedEventArg();
+							args.ID = circle_id.Value;
+							args.Memo = dialog.Memo;
+							this.OnMemoChanged(args);
+						}
 					}
 				}
 
@@ -249,8 +252,10 @@ namespace ZenriVan {
 
 		private void InitWebSeachMenu(ToolStripMenuItem web_search_menu_item, DataGridView dgv) {
 			// A new drop-down is built on each opening so items do not pile up from earlier
-			// openings.
+			// openings; the old one is disposed with its items.
+			ToolStripDropDown old_drop_down = web_search_menu_item.DropDown;
 			web_search_menu_item.DropDown = new ToolStripDropDown();
+			old_drop_down.Dispose();
 			foreach (var searcher in App.GetInstance().SearchPatterns) {
 				var elem = web_search_menu_item.DropDown.Items.Add(searcher.Name);
 				elem.Click += delegate(object sender, EventArgs e) {
@@ -290,16 +295,17 @@ namespace ZenriVan {
 
 		private void EditMemoToolStripMenuItem_Click(object sender, EventArgs e) {
 			var row = this.check_list_dgv1.CurrentRow.DataBoundItem as DataRowView;
-			EditMemoDialog dialog = new EditMemoDialog();
-			dialog.Memo = row["memo"] as string;
-			if (dialog.ShowDialog() == DialogResult.OK) {
-				int? circle_id = row["circle_id"] as int?;
-				if (!circle_id.HasValue) { return; }
+			using (EditMemoDialog dialog = new EditMemoDialog()) {
+				dialog.Memo = row["memo"] as string;
+				if (dialog.ShowDialog() == DialogResult.OK) {
+					int? circle_id = row["circle_id"] as int?;
+					if (!circle_id.HasValue) { return; }
 
-				MemoChangedEventArg args = new MemoChangedEventArg();
-				args.ID = circle_id.Value;
-				args.Memo = dialog.Memo;
-				this.OnMemoChanged(args);
+					MemoChangedEventArg args = new MemoChangedEventArg();
+					args.ID = circle_id.Value;
+					args.Memo = dialog.Memo;
+					this.OnMemoChanged(args);
+				}
 			}
 		}
 

@@ -35,16 +35,17 @@ namespace ZenriVan
 
         /// <summary>
         /// Schema used for CSV loading. The id key lets Rows.Find look up circles, and a repeated
-        /// id in the input makes Rows.Add throw ConstraintException.
+        /// id in the input makes Rows.Add throw ConstraintException. The ids are Int64, as SQLite
+        /// INTEGER columns are read, so FromRow reads both kinds of table alike.
         /// </summary>
         private void DefineTable()
         {
             table = new DataTable("circles");
-            table.Columns.Add("id", typeof(int));
+            table.Columns.Add("id", typeof(long));
             table.Columns.Add("name", typeof(string));
             table.Columns.Add("pen_name", typeof(string));
             table.Columns.Add("url", typeof(string));
-            table.Columns.Add("space_id", typeof(int));
+            table.Columns.Add("space_id", typeof(long));
             table.PrimaryKey = new DataColumn[] { table.Columns["id"] };
         }
 

@@ -64,12 +64,15 @@ namespace ZenriVan
                 // size is 16 and offset is 2, so the text starts 20 px from the left edge.
                 var size = e.Bounds.Height * 8 / 10;
                 var offset = (e.Bounds.Height - size) / 2;
-                e.Graphics.FillRectangle(
-                    brush: new SolidBrush(display_color),
-                    x: e.Bounds.Left + offset,
-                    y: e.Bounds.Top + offset,
-                    width: size,
-                    height: size);
+                using (SolidBrush brush = new SolidBrush(display_color))
+                {
+                    e.Graphics.FillRectangle(
+                        brush: brush,
+                        x: e.Bounds.Left + offset,
+                        y: e.Bounds.Top + offset,
+                        width: size,
+                        height: size);
+                }
                 e.Graphics.DrawString(
                     s: color_combo_box.Items[e.Index].ToString(),
                     font: e.Font,
@@ -226,8 +229,9 @@ namespace ZenriVan
         }
 
         /// <summary>
-        /// Returns false only when the user cancels. After Yes or No the caller may go on and
-        /// replace or close the checklist.
+        /// Returns false when the user cancels, or answers Yes and the checklist is not saved (Save
+        /// As cancelled or the write failed). Otherwise the caller may go on and replace or close
+        /// the checklist.
         /// </summary>
         private bool SaveIfDirty()
         {
@@ -249,6 +253,7 @@ namespace ZenriVan
                     {
                         SaveCheckListToFile();
                     }
+                    return !app.IsCheckListDirty();
                 }
                 else
                 if (ret == System.Windows.Forms.DialogResult.Cancel)
@@ -307,14 +312,16 @@ namespace ZenriVan
 
         private void SwitchEvent(bool allow_cancel=true)
         {
-            var dialog = new SelectEventDialog(
-                events: app.CollectAllEvents(), allow_cancel: allow_cancel);
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (var dialog = new SelectEventDialog(
+                events: app.CollectAllEvents(), allow_cancel: allow_cancel))
             {
-                LoadEvent(dialog.SelectedEvent);
-                // A checklist belongs to one event, so switching events always starts an empty
-                // list.
-                NewCheckList();
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    LoadEvent(dialog.SelectedEvent);
+                    // A checklist belongs to one event, so switching events always starts an empty
+                    // list.
+                    NewCheckList();
+                }
             }
         }
 
@@ -432,34 +439,38 @@ namespace ZenriVan
 
         private void EditColorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var dialog = new CheckColorDialog();
-            dialog.Colors = app.CheckList.Colors;
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (var dialog = new CheckColorDialog())
             {
-                // The new colours go into the checklist itself, and then every view is refreshed.
-                app.CheckColors = dialog.Colors;
-                OnCheckListColorsChanged();
+                dialog.Colors = app.CheckList.Colors;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    // The new colours go into the checklist itself, and then every view is refreshed.
+                    app.CheckColors = dialog.Colors;
+                    OnCheckListColorsChanged();
+                }
             }
         }
 
         private void OutputAsImageIToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var dialog = new OutputImageDialog();
-            dialog.OutputFilePrefix = app.OutputImagePrefix;
-            dialog.OutputPath = app.OutputImageDirectory;
-            dialog.ImageLength = 2000;
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (var dialog = new OutputImageDialog())
             {
-                app.OutputImageDirectory = dialog.OutputPath;
-                app.OutputImagePrefix = dialog.OutputFilePrefix;
-                switch (dialog.OutputFormat)
+                dialog.OutputFilePrefix = app.OutputImagePrefix;
+                dialog.OutputPath = app.OutputImageDirectory;
+                dialog.ImageLength = 2000;
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    case OutputImageDialog.OutputFormats.CheckList:
-                        app.OutputCheckListAsImage();
-                        break;
-                    case OutputImageDialog.OutputFormats.Map:
-                        app.OutputMapAsImage(dialog.ImageLength);
-                        break;
+                    app.OutputImageDirectory = dialog.OutputPath;
+                    app.OutputImagePrefix = dialog.OutputFilePrefix;
+                    switch (dialog.OutputFormat)
+                    {
+                        case OutputImageDialog.OutputFormats.CheckList:
+                            app.OutputCheckListAsImage();
+                            break;
+                        case OutputImageDialog.OutputFormats.Map:
+                            app.OutputMapAsImage(dialog.ImageLength);
+                            break;
+                    }
                 }
             }
         }
@@ -481,8 +492,10 @@ namespace ZenriVan
 
         private void webSearchSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var dialog = new WebSearchSettingsDialog();
-            dialog.ShowDialog();
+            using (var dialog = new WebSearchSettingsDialog())
+            {
+                dialog.ShowDialog();
+            }
         }
     }
 }

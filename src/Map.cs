@@ -232,16 +232,17 @@ namespace ZenriVan
                         CheckList.Color color = this.check_list.Colors[node.ColorIndex.Value];
                         Color brush_color = use_print_color ? color.PrintColor : color.DisplayColor;
 
-                        Bitmap check_tmp = new Bitmap(rect.Width, rect.Height);
-
-                        using (Graphics graphics = Graphics.FromImage(check_tmp))
+                        using (Bitmap check_tmp = new Bitmap(rect.Width, rect.Height))
                         {
-                            graphics.Clear(brush_color);
-                        }
+                            using (Graphics graphics = Graphics.FromImage(check_tmp))
+                            {
+                                graphics.Clear(brush_color);
+                            }
 
-                        // A multiply blend turns white map areas into the tint color and keeps
-                        // black lines and text black.
-                        this.BlendImagesByMultiplication(bmp, check_tmp, rect.X, rect.Y);
+                            // A multiply blend turns white map areas into the tint color and keeps
+                            // black lines and text black.
+                            this.BlendImagesByMultiplication(bmp, check_tmp, rect.X, rect.Y);
+                        }
                     }
                 }
                        

@@ -80,7 +80,10 @@ namespace ZenriVan
         {
             if (this.map != null)
             {
+                // Each redraw makes a new bitmap, so the one shown before is disposed.
+                Image old_image = this.pictureBox1.Image;
                 this.pictureBox1.Image = this.map.Draw(this.map_id, this.scale);
+                if (old_image != null) old_image.Dispose();
             }
 
             this.pictureBox1.Refresh();
@@ -88,6 +91,9 @@ namespace ZenriVan
 
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)
         {
+            // Until LoadMap there is no map to look up.
+            if (this.map == null) return;
+
             int imageX, imageY;
             // Converts to original-image pixels to match spaces_maps. For example, a click at 301
             // with scale 0.5 gives 602.

@@ -21,10 +21,12 @@ namespace ZenriVan
 
         private void addButton_Click(object sender, EventArgs e)
         {
-            EditWebSearchDialog dialog = new EditWebSearchDialog();
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (EditWebSearchDialog dialog = new EditWebSearchDialog())
             {
-                patternListBox.Items.Add(new SearchPattern(dialog.SearcherName, dialog.URLPattern, dialog.Encoding));
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    patternListBox.Items.Add(new SearchPattern(dialog.SearcherName, dialog.URLPattern, dialog.Encoding));
+                }
             }
         }
 
@@ -33,13 +35,15 @@ namespace ZenriVan
             int index = patternListBox.SelectedIndex;
             if (index < 0) { return; }
             SearchPattern pattern = (SearchPattern)patternListBox.Items[index];
-            EditWebSearchDialog dialog = new EditWebSearchDialog();
-            dialog.SearcherName = pattern.Name;
-            dialog.URLPattern = pattern.URLPattern;
-            dialog.Encoding = pattern.Encoding;
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (EditWebSearchDialog dialog = new EditWebSearchDialog())
             {
-                patternListBox.Items[index] = new SearchPattern(dialog.SearcherName, dialog.URLPattern, dialog.Encoding);
+                dialog.SearcherName = pattern.Name;
+                dialog.URLPattern = pattern.URLPattern;
+                dialog.Encoding = pattern.Encoding;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    patternListBox.Items[index] = new SearchPattern(dialog.SearcherName, dialog.URLPattern, dialog.Encoding);
+                }
             }
         }
 

@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZenriVan.Tests
@@ -31,6 +33,22 @@ namespace ZenriVan.Tests
             Assert.Equal("B01", circle.Space.ToString());
             Assert.Equal("Circle, C", circle.Name);
             Assert.Equal(new[] { "東館", "西館" }, app.Map.GetMapSelectItems().Select(item => item.ToString()));
+        }
+
+        [Fact]
+        public void CircleList_LoadedFromCSV_LooksUpAndListsCircles()
+        {
+            long space_id = fixture.LoadGoodEvent().CircleList.GetCircleById(10).Space.Id;
+            string path = Path.Combine(fixture.TempPath, "circles_only.csv");
+            File.WriteAllText(path, "10," + space_id + ",,サークルA,作家A\n");
+            CircleList circle_list = new CircleList();
+            circle_list.LoadFromCSVFile(path);
+
+            Assert.Equal("サークルA", circle_list.GetCircleById(10).Name);
+            Assert.Equal("A01", circle_list.GetCircleBySpaceId(space_id).Space.ToString());
+            int count = 0;
+            circle_list.ForEach((circle, id) => count++);
+            Assert.Equal(1, count);
         }
 
         [Fact]
@@ -84,6 +102,17 @@ namespace ZenriVan.Tests
             Assert.Equal(Path.Combine(fixture.TempPath, "flow.csv"), app.CheckListFilePath);
             AssertCheckListRow(app, 12, 2, 5, "メモ");
             Assert.Equal(1, app.CheckListViewModel.Table.Rows.Count);
+        }
+
+        [Fact]
+        public void MapControl_ClickedBeforeAnyMap_RaisesNothing()
+        {
+            using (MapControl control = new MapControl())
+            {
+                Control picture_box = control.Controls.Find("pictureBox1", true).Single();
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(picture_box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
+            }
         }
 
         private static void AssertCheckListRow(App app, int circle_id, int color, int order, string memo)
