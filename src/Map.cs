@@ -254,48 +254,48 @@ namespace ZenriVan
         }
 
         /// <summary>
-        /// src is the map and is changed in place, while dest is the solid tint tile and is only
-        /// read. The tile placed at the offset must lie inside src. The whole of src is locked, since
+        /// map_bmp is changed in place, while tint_bmp, the solid tint tile, is only read. The tile
+        /// placed at the offset must lie inside map_bmp. The whole of map_bmp is locked, since
         /// Mono's libgdiplus writes a locked sub-rectangle back to the wrong place.
         /// </summary>
-        void BlendImagesByMultiplication(Bitmap src, Bitmap dest, int offset_x, int offset_y)
+        void BlendImagesByMultiplication(Bitmap map_bmp, Bitmap tint_bmp, int offset_x, int offset_y)
         {
             System.Drawing.Imaging.PixelFormat format = System.Drawing.Imaging.PixelFormat.Format32bppArgb;
             // Both bitmaps are locked as 32bpp ARGB, so every pixel is 4 bytes in B, G, R, A
             // order.
-            System.Drawing.Imaging.BitmapData src_data = src.LockBits(new Rectangle(0, 0, src.Width, src.Height), System.Drawing.Imaging.ImageLockMode.ReadWrite, format);
-            System.Drawing.Imaging.BitmapData dest_data = dest.LockBits(new Rectangle(0, 0, dest.Width, dest.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, format);
+            System.Drawing.Imaging.BitmapData map_data = map_bmp.LockBits(new Rectangle(0, 0, map_bmp.Width, map_bmp.Height), System.Drawing.Imaging.ImageLockMode.ReadWrite, format);
+            System.Drawing.Imaging.BitmapData tint_data = tint_bmp.LockBits(new Rectangle(0, 0, tint_bmp.Width, tint_bmp.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, format);
 
-            IntPtr src_iptr = src_data.Scan0;
+            IntPtr map_iptr = map_data.Scan0;
 
-            IntPtr dest_iptr = dest_data.Scan0;
-            byte[] src_pixels = new byte[src_data.Stride * src_data.Height];
-            byte[] dest_pixels = new byte[dest_data.Stride * dest_data.Height];
-            System.Runtime.InteropServices.Marshal.Copy(src_iptr, src_pixels, 0, src_pixels.Length);
-            System.Runtime.InteropServices.Marshal.Copy(dest_iptr, dest_pixels, 0, dest_pixels.Length);
+            IntPtr tint_iptr = tint_data.Scan0;
+            byte[] map_pixels = new byte[map_data.Stride * map_data.Height];
+            byte[] tint_pixels = new byte[tint_data.Stride * tint_data.Height];
+            System.Runtime.InteropServices.Marshal.Copy(map_iptr, map_pixels, 0, map_pixels.Length);
+            System.Runtime.InteropServices.Marshal.Copy(tint_iptr, tint_pixels, 0, tint_pixels.Length);
 
-            for (int y = 0; y < dest.Height; y++)
+            for (int y = 0; y < tint_bmp.Height; y++)
             {
-                for (int x = 0; x < dest.Width; x++)
+                for (int x = 0; x < tint_bmp.Width; x++)
                 {
                     // Rows may be padded, so offsets use Stride rather than Width*4.
-                    int src_pos = src_data.Stride * (offset_y + y) + (offset_x + x) * 4;
-                    int dest_pos = dest_data.Stride * y + x * 4;
+                    int map_pos = map_data.Stride * (offset_y + y) + (offset_x + x) * 4;
+                    int tint_pos = tint_data.Stride * y + x * 4;
                     // アルファは無視
-                    for (int a = 0; a < 3; a++)
+                    for (int channel = 0; channel < 3; channel++)
                     {
                         // Each channel becomes map*tint/255, for example 200*128/255 = 100. The
                         // product is at most 65025, so it fits in int. Only B, G and R change;
                         // alpha at +3 is left as it is.
-                        src_pixels[src_pos + a] = (byte)(src_pixels[src_pos + a] * (int)dest_pixels[dest_pos + a] / 255);
+                        map_pixels[map_pos + channel] = (byte)(map_pixels[map_pos + channel] * tint_pixels[tint_pos + channel] / 255);
                     }
                 }
             }
 
             // The edited bytes must be copied back before UnlockBits, or the blend is lost.
-            System.Runtime.InteropServices.Marshal.Copy(src_pixels, 0, src_iptr, src_pixels.Length);
-            src.UnlockBits(src_data);
-            dest.UnlockBits(dest_data);
+            System.Runtime.InteropServices.Marshal.Copy(map_pixels, 0, map_iptr, map_pixels.Length);
+            map_bmp.UnlockBits(map_data);
+            tint_bmp.UnlockBits(tint_data);
 
         }
 
