@@ -100,7 +100,7 @@ namespace ZenriVan
                 // one-element array holding an empty string.
                 fields.Add("");
                 int idx = 0;
-                bool flag = false;
+                bool has_read_line = false;
                 // Another physical line is read only while a quoted section is still open, so a
                 // quoted field may span lines.
                 while(true) // 最初はReadLineする
@@ -110,7 +110,7 @@ namespace ZenriVan
                     {
                         break;
                     }
-                    flag = true;
+                    has_read_line = true;
                     for (int i = 0; i < record.Length; i++)
                     {
                         char c = record[i];
@@ -166,7 +166,7 @@ namespace ZenriVan
                 }
                 // Null comes back only when the first read hits end of file. A quoted field left
                 // open at end of file returns what was read so far.
-                if (!flag)
+                if (!has_read_line)
                 {
                     return null;
                 }
