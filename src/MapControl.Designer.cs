@@ -66,7 +66,7 @@ namespace ZenriVan
             this.zoomSelectComboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.zoomSelectComboBox1.Name = "zoomSelectComboBox1";
             this.zoomSelectComboBox1.Size = new System.Drawing.Size(75, 30);
-            this.zoomSelectComboBox1.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
+            this.zoomSelectComboBox1.SelectedIndexChanged += new System.EventHandler(this.zoomSelectComboBox1_SelectedIndexChanged);
             // 
             // toolStripLabel2
             // 

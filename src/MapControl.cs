@@ -131,7 +131,7 @@ namespace ZenriVan
             return;
         }
 
-        private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void zoomSelectComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             ZoomComboItem item = (ZoomComboItem)this.zoomSelectComboBox1.Items[this.zoomSelectComboBox1.SelectedIndex];
             this.Scale(item.Zoom);
