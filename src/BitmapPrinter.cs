@@ -81,8 +81,7 @@ namespace ZenriVan
 
                 // Rows are printed in Order, not in stored list order.
                 this.check_list.Sort((CheckList.CheckListNode a, CheckList.CheckListNode b) => {
-                    int order = a.Order.CompareTo(b.Order);
-                    return order;
+                    return a.Order.CompareTo(b.Order);
                 }).ForEach((node, id) =>
                 {
                     // テキストの高さを取ってきて
