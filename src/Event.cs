@@ -37,7 +37,7 @@ namespace ZenriVan
         /// <summary>
         /// 保持している画像のディレクトリ
         /// </summary>
-        public string MapImageDirectory { get { return Path.Combine(data_directory, "img"); } }
+        public string MapImageDirectory { get { return Path.Combine(data_directory, EventLoader.map_image_directory_name); } }
 
         /// <summary>
         /// サークルリスト取得
